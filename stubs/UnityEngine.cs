@@ -1,5 +1,4 @@
 // Substituto simples do Unity, que estas maquinas nao tem: sem renderizador e sem fisica.
-// So os membros que os scripts de src/ e o exemplo Cenas.cs chamam.
 // Num jogo 2D, um Vector2 e um Vector3 com z = 0.
 global using Vector2 = UnityEngine.Vector3;
 using System;
