@@ -16,8 +16,7 @@ public class Asteroide : MonoBehaviour {
 
     velocidade = (Random.insideUnitCircle.normalized * velocidade.magnitude) * Random.Range(0.5f, 1f);
 
-    var s = Random.Range(1f, 3f);
-    transform.localScale = Vector3.one * s;
+    transform.localScale = Vector3.one * Random.Range(1f, 3f);
 
     GetComponent<SpriteRenderer>().sprite = sprites[Random.Range(0, sprites.Length)];
   }

@@ -17,7 +17,7 @@ public class Nave02 : MonoBehaviour {
   }
 
   void FixedUpdate() {
-    _rb.angularVelocity = (velocidadeRotacao * -_input.x);
+    _rb.angularVelocity = velocidadeRotacao * -_input.x;
     if (Input.GetButton("Fire1")) {
       _rb.AddForce(transform.up * forcaFoguete, ForceMode2D.Impulse);
     }
