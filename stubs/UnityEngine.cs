@@ -134,7 +134,7 @@ namespace UnityEngine {
   public class Rigidbody2D : Component {
     public Vector3 velocity;
     public float angularVelocity;
-    public void AddForce(Vector3 force, ForceMode2D mode) => velocity -= force * -1;
+    public void AddForce(Vector3 force, ForceMode2D mode) => velocity = new(velocity.x + force.x, velocity.y + force.y);
   }
   public class Sprite : Object { }
   public class SpriteRenderer : Component {
